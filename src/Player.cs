@@ -24,7 +24,7 @@ public class Player : MonoBehaviour {
 		h = Input.GetAxis ("Horizontal");
 		v = Input.GetAxis ("Vertical");
 
-		transform.Translate (new Vector3 (h, v, 0f));
+		transform.Translate (new Vector3 (h * Time.deltaTime, v * Time.deltaTime, 0f));
 
 		// Drains a full bar in tank seconds, e.g. tank 20 loses 0.05 per second. fillAmount clamps
 		// to 0..1, so it settles exactly at 0.

@@ -26,7 +26,7 @@ public class Jobs {
 		Load ("Main");
 		Frame (.5f, .25f);
 		Frame (-.25f, 0);
-		Assert.Equal (new Vector3 (.25f, -2.75f, 0), At<Player> ());
+		Assert.Equal (new Vector3 (1f / 240, -3 + 1f / 240, 0), At<Player> ());
 		Assert.Equal ("2", Find<Player> ().score.text);
 	}
 
@@ -42,8 +42,7 @@ public class Jobs {
 	[Fact]
 	public void Crash_to_Menu () {
 		Load ("Main");
-		Frame (At<Enemys> ().x, 0);
-		for (int i = 0; i < 150 && scene == "Main"; i++) Frame (0, 0);
+		for (int i = 0; i < 150 && scene == "Main"; i++) Frame (1, 0);
 		Assert.Equal ("Menu", scene);
 	}
 
@@ -51,10 +50,11 @@ public class Jobs {
 	public void Kit_pickup () {
 		Load ("Main");
 		Player p = Find<Player> ();
-		// Drains half the bar, then meets a kit back at the top, clear of the enemy.
+		// Drains half the bar, then sits on a kit at the top, clear of the enemy.
 		for (int i = 0; i < 1500 || At<Kit> ().y != 6 || At<Enemys> ().x == At<Kit> ().x; i++) Frame (0, 0);
 		float fill = p.fuel.fillAmount;
-		Frame (At<Kit> ().x, 9);
+		p.transform.position = At<Kit> ();
+		Frame (0, 0);
 		Assert.Equal (fill - 1 / p.tank / 60 + 25 / p.tank, p.fuel.fillAmount, 4);
 		Assert.Equal (16, At<Kit> ().y);
 		Assert.Contains (At<Kit> ().x, lanes);
