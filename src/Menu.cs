@@ -3,10 +3,6 @@ using UnityEngine.SceneManagement;
 
 public class Menu : MonoBehaviour {
 	
-	public Menu(){
-
-	}
-
 	// Use this for initialization
 	void Start (){
 		Screen.SetResolution (225, 400, true);
