@@ -21,53 +21,53 @@ public class Kit : MonoBehaviour {
 		if(c.gameObject.tag == "Respawn"){ 
 			// Yields 1 to 4, one per lane x position; the default case is never reached.
 			randKit = Random.Range (1, 5);
-			Vector2 batata;
+			Vector2 position;
 
 			switch(randKit) {
 			case 1: 
-				batata.x = -1.55f; 
+				position.x = -1.55f; 
 				break;
 			case 2: 
-				batata.x = -0.55f; 
+				position.x = -0.55f; 
 				break;
 			case 3: 
-				batata.x = 0.55f; 
+				position.x = 0.55f; 
 				break;
 			case 4: 
-				batata.x = 1.55f; 
+				position.x = 1.55f; 
 				break; 
 			default: 
-				batata.x = 1.55f; 
+				position.x = 1.55f; 
 				break; 
 			} 
-			batata.y = YKit;
-			transform.position = batata;
+			position.y = YKit;
+			transform.position = position;
 		}
 		// A player hit also triggers the fuel refill in Player. The kit then respawns 10 units
 		// higher than after a floor hit, delaying its next appearance.
 		if(c.gameObject.tag == "Player"){
 			randKit = Random.Range (1, 5);
-			Vector2 tomate;
+			Vector2 position;
 
 			switch(randKit) {
 			case 1: 
-				tomate.x = -1.55f; 
+				position.x = -1.55f; 
 				break;
 			case 2: 
-				tomate.x = -0.55f; 
+				position.x = -0.55f; 
 				break;
 			case 3: 
-				tomate.x = 0.55f; 
+				position.x = 0.55f; 
 				break;
 			case 4: 
-				tomate.x = 1.55f; 
+				position.x = 1.55f; 
 				break; 
 			default: 
-				tomate.x = 1.55f; 
+				position.x = 1.55f; 
 				break; 
 			} 
-			tomate.y = YKit + 10;
-			transform.position = tomate;
+			position.y = YKit + 10;
+			transform.position = position;
 		}
 	}
 }

@@ -54,7 +54,7 @@ namespace UnityEngine {
 		public static void SetResolution (int w, int h, bool full) => (width, height) = (w, h);
 	}
 	public static class GUI {
-		public static Vector2 click; // the frame's click, from the top left
+		public static Vector2 click; // from the top left
 		public static bool Button (Rect r, string text) => click.x >= r.x && click.x <= r.x + r.width && click.y >= r.y && click.y <= r.y + r.height;
 	}
 	public static class Application {
