@@ -38,11 +38,11 @@ public class Player : MonoBehaviour {
 		}
 	}
 
-void OnCollisionEnter2D(Collision2D enemy){
-	if (enemy.gameObject.tag == "Enemy") {
+void OnCollisionEnter2D(Collision2D collision){
+	if (collision.gameObject.tag == "Enemy") {
 			SceneManager.LoadScene ("Menu");
 		}
-	if (enemy.gameObject.tag == "Kit") {
+	if (collision.gameObject.tag == "Kit") {
 			// Each kit adds 25/tank, e.g. tank 100 refills a quarter bar.
 			fuel.fillAmount = fuel.fillAmount + 25 / tank;
 		}
